@@ -16,6 +16,10 @@ namespace TinyPoker_Free
 
 		private const string C_VERSION = " v";
 		internal static string _sCultureName = String.Empty;
+		/// <summary>
+		/// 表示言語（0：日本語、1：英語）
+		/// </summary>
+		internal static int _iLang = 0;
 		internal static string _sFrmTitle = String.Empty;
 
 		private const string C_MUTEX_MSG = "It is already running.";
@@ -208,6 +212,7 @@ namespace TinyPoker_Free
 			try
 				{
 				_sCultureName = CultureInfo.CurrentCulture.Name;
+				_iLang = _sCultureName.StartsWith("ja", StringComparison.Ordinal) ? 0 : 1;
 				_sFrmTitle = Application.ProductName + C_VERSION + Application.ProductVersion;
 
 				//多重起動を抑止する

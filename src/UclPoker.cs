@@ -83,7 +83,7 @@ namespace TinyPoker_Free
         /// <summary>
         /// トランプカード管理オブジェクト
         /// </summary>
-        private CardManager _card = null;
+        private ClsCard _card = null;
 
         /// <summary>
         /// 初期配膳フラグ
@@ -108,7 +108,7 @@ namespace TinyPoker_Free
         /// <summary>
         /// 手ごと管理オブジェクトの配列
         /// </summary>
-        private HandManager[] _hands = null;
+        private ClsHand[] _hands = null;
 
         /// <summary>
         /// BGM参照先
@@ -173,7 +173,7 @@ namespace TinyPoker_Free
             this._hands = null;
 
             this.Hide();
-            Program.FBase.Controls.Remove(this);
+            this.ParentForm.Controls.Remove(this);
             // Dispose also releases the remaining child controls still in Controls.
             this.Dispose();
 
@@ -202,7 +202,7 @@ namespace TinyPoker_Free
             this._bgmPath = @"\res\bgmfn";
             // A failed sound command is treated as fatal here and in the other sound calls that
             // throw.
-            if (!NativeManager.Execute("repeat", this._bgmPath)) //BGMを再生指令
+            if (!ClsMain.MciExec("repeat", this._bgmPath)) //BGMを再生指令
             {
                 throw new Exception(string.Empty);
             }
@@ -257,18 +257,18 @@ namespace TinyPoker_Free
         /// カードクラスの初期状態
         /// </summary>
         /// <returns>生成したオブジェクト</returns>
-        private CardManager InitCard()
+        private ClsCard InitCard()
         {
             // Cards 0 to 4 of the new shuffle form the opening hand. Each card shows the back
             // until TurnOverAsync reveals its Tag image.
-            CardManager oMyCard = new CardManager();
+            ClsCard oMyCard = new ClsCard(false);
 
             // 配置場所設定
             for (int iLoop = 0; iLoop < this._pictureCards.Length; iLoop++)
             {
                 this._pictureCards[iLoop].BackgroundImage = Properties.Resources.Front;
-                this._pictureCards[iLoop].Tag = this.GetResourcesObj(oMyCard.Shuffled[iLoop].ToString());
-                this._cardValue[iLoop] = oMyCard.Shuffled[iLoop].ToString();
+                this._pictureCards[iLoop].Tag = this.GetResourcesObj(oMyCard._sCard[iLoop].ToString());
+                this._cardValue[iLoop] = oMyCard._sCard[iLoop].ToString();
                 this._pictureCards[iLoop].Enabled = false;
                 // Hold markers are cleared so that all five cards flip on the first reveal.
                 this._pictureStates[iLoop].Visible = false;
@@ -395,7 +395,7 @@ namespace TinyPoker_Free
                 }
             }
 
-            if (!NativeManager.Execute("stop", this._bgmPath))  // BGMを停止させる
+            if (!ClsMain.MciExec("stop", this._bgmPath))  // BGMを停止させる
             {
                 throw new Exception(string.Empty);
             }
@@ -403,8 +403,8 @@ namespace TinyPoker_Free
             // The result screen is added and shown before Close removes and disposes this control.
             // Nothing on this instance should be touched after Close.
             UclExit userControl = new UclExit();
-            Program.FBase.Controls.Add(userControl);
-            userControl.InitializeShow(this._exitStatus);
+            this.ParentForm.Controls.Add(userControl);
+            userControl.InitializeShow(ClsMain._iLang, this._exitStatus);
 
             this.Close();
         }
@@ -518,7 +518,7 @@ namespace TinyPoker_Free
             PctDeal.BackgroundImage = Properties.Resources.btn_DealOn;
             PctDeal.Refresh();
 
-            if (!NativeManager.Execute("play", @"\res\deal")) //SE再生
+            if (!ClsMain.MciExec("play", @"\res\deal")) //SE再生
             {
                 throw new Exception(string.Empty);
             }
@@ -546,8 +546,8 @@ namespace TinyPoker_Free
                     if (!this._pictureStates[iLoop].Visible)
                     {
                         this._pictureCards[iLoop].BackgroundImage = Properties.Resources.Front;
-                        this._pictureCards[iLoop].Tag = this.GetResourcesObj(this._card.Shuffled[iChange].ToString());
-                        this._cardValue[iLoop] = this._card.Shuffled[iChange++].ToString();
+                        this._pictureCards[iLoop].Tag = this.GetResourcesObj(this._card._sCard[iChange].ToString());
+                        this._cardValue[iLoop] = this._card._sCard[iChange++].ToString();
                     }
                 }
 
@@ -726,7 +726,7 @@ namespace TinyPoker_Free
             // Hands set up with a null sound, ONE PAIR and GARBAGE, play no effect.
             if (this._hands[pokerHand]._sSoundHit != null)
             {
-                if (!NativeManager.Execute("play", this._hands[pokerHand]._sSoundHit)) //SE再生
+                if (!ClsMain.MciExec("play", this._hands[pokerHand]._sSoundHit)) //SE再生
                 {
                     throw new Exception(string.Empty);
                 }
@@ -738,10 +738,10 @@ namespace TinyPoker_Free
         /// </summary>
         private void DisplayInit()
         {
-            this._hands = new HandManager[HAND_ALL];
+            this._hands = new ClsHand[HAND_ALL];
             for (int iLoop = (HAND_ALL - 1); iLoop > -1; iLoop--)
             {
-                this._hands[iLoop] = new HandManager();
+                this._hands[iLoop] = new ClsHand();
             }
 
             // Index in this table equals the value returned by JdgPokerHand. The second argument
@@ -859,7 +859,7 @@ namespace TinyPoker_Free
             // The sound plays only when a card becomes held, not when a hold is released.
             if (!this._pictureStates[iIdx].Visible)
             {
-                NativeManager.Execute("play", @"\res\held"); //SE再生
+                ClsMain.MciExec("play", @"\res\held"); //SE再生
             }
             this._pictureStates[iIdx].Visible = !this._pictureStates[iIdx].Visible;
         }
@@ -876,8 +876,8 @@ namespace TinyPoker_Free
             }
             else
             {
-                // DispLang 1 selects Japanese text. Any other value selects English.
-                if (Program.DispLang == 1)
+                // _iLang 0 selects Japanese text. Any other value selects English.
+                if (ClsMain._iLang == 0)
                 {
                     sMessage += "■■■ 遊び方 ■■■" + Environment.NewLine;
                     sMessage += "・ トランプは52枚1セット。" + Environment.NewLine;
@@ -900,7 +900,7 @@ namespace TinyPoker_Free
                     sMessage += "4. Dealer fairies will be amazed if you can make good poker hands." + Environment.NewLine;
                 }
 
-                MessageBox.Show(sMessage, Program.FrmTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(sMessage, ClsMain._sFrmTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion
