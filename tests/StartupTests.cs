@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -42,7 +43,7 @@ namespace TinyPoker_Free.Tests
 		}
 
 		[Fact]
-		public void SecondCopyIsRefused()
+		public void MainReadsLanguageThenRefusesSecondCopy()
 		{
 			using( ManualResetEvent oHeld = new ManualResetEvent( false ) )
 			using( ManualResetEvent oDone = new ManualResetEvent( false ) ) {
@@ -58,11 +59,20 @@ namespace TinyPoker_Free.Tests
 				oOther.Start();
 				oHeld.WaitOne();
 
-				string sShown = Ui.CaptureWindow( () => Ui.Call( typeof( ClsMain ), null, "Main" ) );
-				oDone.Set();
-				oOther.Join();
-
-				Assert.Equal( "It is already running.", sShown );
+				CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+				try {
+					// A Japanese culture gives language 0, any other 1.
+					foreach( string sCulture in new[] { "ja-JP", "en-US" } ) {
+						Thread.CurrentThread.CurrentCulture = new CultureInfo( sCulture );
+						Assert.Equal( "It is already running.",
+							Ui.CaptureWindow( () => Ui.Call( typeof( ClsMain ), null, "Main" ) ) );
+						Assert.Equal( sCulture == "ja-JP" ? 0 : 1, ClsMain._iLang );
+					}
+				} finally {
+					Thread.CurrentThread.CurrentCulture = oCulture;
+					oDone.Set();
+					oOther.Join();
+				}
 				Assert.False( Directory.Exists( C_RES ) );
 			}
 		}
