@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,9 +16,7 @@ namespace TinyPoker_Free.Tests
 		[Fact]
 		public void EntryGameResultThenEntryAgain()
 		{
-			string sLog = Path.GetTempFileName();
-			Environment.SetEnvironmentVariable( "WINMM_STUB_LOG", sLog );
-			try {
+			string[] sLog = Ui.SoundLog( () => {
 				using( Game oGame = new Game( 1 ) ) {
 					Assert.True( ClsMain.oUclEntry.Visible );
 					Assert.False( ClsMain.oUclMain.Visible );
@@ -42,16 +38,11 @@ namespace TinyPoker_Free.Tests
 					Assert.False( ClsMain.oUclExit.Visible );
 					Assert.True( ClsMain.oUclEntry.Visible );
 				}
-				// The entry screen plays bgma while it shows, the game plays bgmfn.
-				string[] sMusic = File.ReadAllLines( sLog )
-					.Select( s => Regex.Replace( s, "\"[^\"]*res.(\\w+)\"", "$1" ) )
-					.Where( s => s.Contains( "bgm" ) && ( s.StartsWith( "play" ) || s.StartsWith( "stop" ) ) ).ToArray();
-				Assert.Equal( new[] { "play bgma repeat -> 0", "stop bgma -> 0", "play bgmfn repeat -> 0",
-					"stop bgmfn -> 0", "play bgma repeat -> 0" }, sMusic );
-			} finally {
-				Environment.SetEnvironmentVariable( "WINMM_STUB_LOG", null );
-				File.Delete( sLog );
-			}
+			} );
+			// The entry screen plays bgma while it shows, the game plays bgmfn.
+			string[] sMusic = sLog.Where( s => s.Contains( "bgm" ) && ( s.StartsWith( "play" ) || s.StartsWith( "stop" ) ) ).ToArray();
+			Assert.Equal( new[] { "play bgma repeat -> 0", "stop bgma -> 0", "play bgmfn repeat -> 0",
+				"stop bgmfn -> 0", "play bgma repeat -> 0" }, sMusic );
 		}
 
 		[Fact]

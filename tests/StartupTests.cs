@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -16,9 +15,7 @@ namespace TinyPoker_Free.Tests
 		[Fact]
 		public void SoundsAreWrittenOpenedThenClosedAndRemoved()
 		{
-			string sLog = Path.GetTempFileName();
-			Environment.SetEnvironmentVariable( "WINMM_STUB_LOG", sLog );
-			try {
+			string[] sLines = Ui.SoundLog( () => {
 				Ui.Call( typeof( ClsMain ), null, "CreateSoundAll" );
 				Assert.Equal( new[] { "bgma", "bgmfn", "deal", "held", "hita", "hitb", "hitc" },
 					Directory.GetFiles( C_RES ).Select( Path.GetFileName ).OrderBy( s => s, StringComparer.Ordinal ) );
@@ -26,20 +23,14 @@ namespace TinyPoker_Free.Tests
 
 				Ui.Call( typeof( ClsMain ), null, "DeleteSoundAll" );
 				Assert.False( Directory.Exists( C_RES ) );
-
-				string[] sLines = File.ReadAllLines( sLog )
-					.Select( s => Regex.Replace( s, "\"[^\"]*res.(\\w+)\"", "$1" ) ).ToArray();
-				Assert.Equal( new[] {
-					"open held type mpegvideo -> 0", "open deal type mpegvideo -> 0",
-					"open hita type mpegvideo -> 0", "open hitb type mpegvideo -> 0",
-					"open hitc type mpegvideo -> 0", "open bgma type mpegvideo -> 0",
-					"open bgmfn type mpegvideo -> 0",
-					"close held -> 0", "close deal -> 0", "close hita -> 0", "close hitb -> 0",
-					"close hitc -> 0", "close bgma -> 0", "close bgmfn -> 0" }, sLines );
-			} finally {
-				Environment.SetEnvironmentVariable( "WINMM_STUB_LOG", null );
-				File.Delete( sLog );
-			}
+			} );
+			Assert.Equal( new[] {
+				"open held type mpegvideo -> 0", "open deal type mpegvideo -> 0",
+				"open hita type mpegvideo -> 0", "open hitb type mpegvideo -> 0",
+				"open hitc type mpegvideo -> 0", "open bgma type mpegvideo -> 0",
+				"open bgmfn type mpegvideo -> 0",
+				"close held -> 0", "close deal -> 0", "close hita -> 0", "close hitb -> 0",
+				"close hitc -> 0", "close bgma -> 0", "close bgmfn -> 0" }, sLines );
 		}
 
 		[Fact]

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,6 +52,23 @@ namespace TinyPoker_Free.Tests
 		internal static void Key( Control oControl, Keys iKey )
 		{
 			Call( typeof( Control ), oControl, "OnKeyDown", new KeyEventArgs( iKey ) );
+		}
+
+		/// <summary>
+		/// 処理中にサウンドの代替（stubs/winmm.c）が受けたコマンドと結果（パスはファイル名だけにする）
+		/// </summary>
+		internal static string[] SoundLog( Action oAction )
+		{
+			string sLog = Path.GetTempFileName();
+			Environment.SetEnvironmentVariable( "WINMM_STUB_LOG", sLog );
+			try {
+				oAction();
+				return File.ReadAllLines( sLog )
+					.Select( s => Regex.Replace( s, "\"[^\"]*res.(\\w+)\"", "$1" ) ).ToArray();
+			} finally {
+				Environment.SetEnvironmentVariable( "WINMM_STUB_LOG", null );
+				File.Delete( sLog );
+			}
 		}
 
 		/// <summary>
