@@ -53,6 +53,7 @@ namespace TinyPoker_Free
 
 			this.Show();
 			this.Focus();
+			this.ParentForm.ActiveControl = this;
 		}
 
 		#endregion
@@ -71,6 +72,7 @@ namespace TinyPoker_Free
 
 			// フリープレイ（ストーリーの達成状況なし）で開始
 			ClsMain.oUclMain.InitializeShow( _iLang, new int[3] );
+			this.ParentForm.ActiveControl = ClsMain.oUclMain;
 		}
 
 		#endregion

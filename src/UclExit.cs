@@ -64,6 +64,7 @@ namespace TinyPoker_Free
 
 			this.Show();
 			this.Focus();
+			this.ParentForm.ActiveControl = this;
 		}
 
 		#endregion

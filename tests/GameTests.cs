@@ -20,10 +20,12 @@ namespace TinyPoker_Free.Tests
 				using( Game oGame = new Game( 1 ) ) {
 					Assert.True( ClsMain.oUclEntry.Visible );
 					Assert.False( ClsMain.oUclMain.Visible );
+					Assert.Same( ClsMain.oUclEntry, oGame.oFrmBase.ActiveControl );
 
 					Ui.Click( ClsMain.oUclEntry );
 					Assert.False( ClsMain.oUclEntry.Visible );
 					Assert.True( ClsMain.oUclMain.Visible );
+					Assert.Same( ClsMain.oUclMain, oGame.oFrmBase.ActiveControl );
 					Assert.Equal( "ROYAL FLUSH", Lines( oGame.Main<Label>( "LblHandNm" ) )[0] );
 					Assert.Equal( "2500", Lines( oGame.Main<Label>( "LblRate" ) )[0] );
 
@@ -32,11 +34,13 @@ namespace TinyPoker_Free.Tests
 					Ui.Click( oGame.Main<PictureBox>( "PctExit" ) );
 					Assert.False( ClsMain.oUclMain.Visible );
 					Assert.True( ClsMain.oUclExit.Visible );
+					Assert.Same( ClsMain.oUclExit, oGame.oFrmBase.ActiveControl );
 					Assert.Equal( "You played fewer than 15 hands.", Ui.Get<Label>( ClsMain.oUclExit, "LblResult" ).Text );
 
 					Ui.Key( ClsMain.oUclExit, Keys.Enter );
 					Assert.False( ClsMain.oUclExit.Visible );
 					Assert.True( ClsMain.oUclEntry.Visible );
+					Assert.Same( ClsMain.oUclEntry, oGame.oFrmBase.ActiveControl );
 				}
 			} );
 			// The entry screen plays bgma while it shows, the game plays bgmfn.
