@@ -109,7 +109,8 @@ namespace TinyPoker_Free
             // Offset 13 * m keeps every swap inside block m.
             for (int m = 0; m < 4; m++)
                 {
-                rnd = new Random();
+                // Seeded from rnd: a bare new Random() here takes the same clock seed for every block.
+                rnd = new Random(rnd.Next());
                 n = 13;
                 while (n > 1)
                     {
