@@ -190,10 +190,10 @@ namespace TinyPoker_Free
 			// One slot per card box, in the same order as _pCard.
 			this._sValue       = new string[] { null, null, null, null, null };
 			// DoExit stops the music with this same path, so both must match.
-			this._sBgmPath     = @"\res\bgmfn";
+			this._sBgmPath     = ClsMain.C_SND_BGM_N;
 
 			// BGM再生開始
-			if( !ClsMain.MciExec( "repeat", _sBgmPath ) ) throw new Exception( string.Empty );
+			if( !ClsMain.MciExec( ClsMain.C_RPT, _sBgmPath ) ) throw new Exception( string.Empty );
 
 			// 色を設定
 			SetCheatColor( Color.MediumBlue, Color.DarkBlue, Resources.Base1 );
@@ -393,7 +393,7 @@ namespace TinyPoker_Free
 			}
 
 			// BGM再生を停止
-			if( !ClsMain.MciExec( "stop", _sBgmPath ) ) throw new Exception( string.Empty );
+			if( !ClsMain.MciExec( ClsMain.C_STP, _sBgmPath ) ) throw new Exception( string.Empty );
 
 			// 終了処理実施
 			ClsMain.oUclExit.InitializeShow( _iLang, _iExitStatus );
@@ -526,7 +526,7 @@ namespace TinyPoker_Free
 			PctDeal.Refresh();
 
 			// DEAL音を再生
-			if( !ClsMain.MciExec( "play", @"\res\deal" ) ) throw new Exception( string.Empty );
+			if( !ClsMain.MciExec( ClsMain.C_PLY, ClsMain.C_SND_DEAL ) ) throw new Exception( string.Empty );
 
 			if( !_iDeal ) {
 				
@@ -719,7 +719,7 @@ namespace TinyPoker_Free
 			
 			// 音が割り当てられているなら
 			if( _oHand[iPokerHand]._sSoundHit != null ) {
-				if( !ClsMain.MciExec( "play", _oHand[iPokerHand]._sSoundHit ) ) throw new Exception( string.Empty );
+				if( !ClsMain.MciExec( ClsMain.C_PLY, _oHand[iPokerHand]._sSoundHit ) ) throw new Exception( string.Empty );
 			}
 		}
 
@@ -739,14 +739,14 @@ namespace TinyPoker_Free
 			}
 
 			// 役名・配当・効果音・画像・色を設定
-			_oHand[9].Init( "ROYAL FLUSH", 2500, @"\res\hita", Resources.EffectA, Color.Red         );
-			_oHand[8].Init( "STRAIGHT FLUSH", 250, @"\res\hita", Resources.EffectA, Color.Red       );
-			_oHand[7].Init( "4 OF A KIND", 25, @"\res\hita", Resources.EffectA, Color.Red           );
-			_oHand[6].Init( "FULL HOUSE", 9, @"\res\hitb"  , Resources.EffectB, Color.Black         );
-			_oHand[5].Init( "FLUSH", 6, @"\res\hitb"       , Resources.EffectB, Color.Black         );
-			_oHand[4].Init( "STRAIGHT", 4, @"\res\hitb"    , Resources.EffectB, Color.Black         );
-			_oHand[3].Init( "3 OF A KIND", 3, @"\res\hitc" , Resources.EffectC, Color.MediumBlue    );
-			_oHand[2].Init( "TWO PAIR", 2, @"\res\hitc"    , Resources.EffectC, Color.MediumBlue    );
+			_oHand[9].Init( "ROYAL FLUSH", 2500, ClsMain.C_SND_HIT_A, Resources.EffectA, Color.Red         );
+			_oHand[8].Init( "STRAIGHT FLUSH", 250, ClsMain.C_SND_HIT_A, Resources.EffectA, Color.Red       );
+			_oHand[7].Init( "4 OF A KIND", 25, ClsMain.C_SND_HIT_A, Resources.EffectA, Color.Red           );
+			_oHand[6].Init( "FULL HOUSE", 9, ClsMain.C_SND_HIT_B, Resources.EffectB, Color.Black         );
+			_oHand[5].Init( "FLUSH", 6, ClsMain.C_SND_HIT_B, Resources.EffectB, Color.Black         );
+			_oHand[4].Init( "STRAIGHT", 4, ClsMain.C_SND_HIT_B, Resources.EffectB, Color.Black         );
+			_oHand[3].Init( "3 OF A KIND", 3, ClsMain.C_SND_HIT_C, Resources.EffectC, Color.MediumBlue    );
+			_oHand[2].Init( "TWO PAIR", 2, ClsMain.C_SND_HIT_C, Resources.EffectC, Color.MediumBlue    );
 			_oHand[1].Init( "ONE PAIR", 0, null            , Resources.EffectN, Color.MediumBlue    );
 			_oHand[0].Init( "GARBAGE", -1, null            , Resources.EffectN, Color.MediumBlue    );
 
@@ -837,7 +837,7 @@ namespace TinyPoker_Free
 			// HELD音を再生
 			if( !_pState[iIdx].Visible ) {
 				// The sound plays only when a card becomes held, not when it is released.
-				ClsMain.MciExec( "play", @"\res\held" );
+				ClsMain.MciExec( ClsMain.C_PLY, ClsMain.C_SND_HELD );
 			}
 
 			// ホールドの表示切り替え

@@ -199,10 +199,10 @@ namespace TinyPoker_Free
             this._pictureStates = null;
             this._cardValue = new string[5];
 
-            this._bgmPath = @"\res\bgmfn";
+            this._bgmPath = ClsMain.C_SND_BGM_N;
             // A failed sound command is treated as fatal here and in the other sound calls that
             // throw.
-            if (!ClsMain.MciExec("repeat", this._bgmPath)) //BGMを再生指令
+            if (!ClsMain.MciExec(ClsMain.C_RPT, this._bgmPath)) //BGMを再生指令
             {
                 throw new Exception(string.Empty);
             }
@@ -395,7 +395,7 @@ namespace TinyPoker_Free
                 }
             }
 
-            if (!ClsMain.MciExec("stop", this._bgmPath))  // BGMを停止させる
+            if (!ClsMain.MciExec(ClsMain.C_STP, this._bgmPath))  // BGMを停止させる
             {
                 throw new Exception(string.Empty);
             }
@@ -518,7 +518,7 @@ namespace TinyPoker_Free
             PctDeal.BackgroundImage = Properties.Resources.btn_DealOn;
             PctDeal.Refresh();
 
-            if (!ClsMain.MciExec("play", @"\res\deal")) //SE再生
+            if (!ClsMain.MciExec(ClsMain.C_PLY, ClsMain.C_SND_DEAL)) //SE再生
             {
                 throw new Exception(string.Empty);
             }
@@ -726,7 +726,7 @@ namespace TinyPoker_Free
             // Hands set up with a null sound, ONE PAIR and GARBAGE, play no effect.
             if (this._hands[pokerHand]._sSoundHit != null)
             {
-                if (!ClsMain.MciExec("play", this._hands[pokerHand]._sSoundHit)) //SE再生
+                if (!ClsMain.MciExec(ClsMain.C_PLY, this._hands[pokerHand]._sSoundHit)) //SE再生
                 {
                     throw new Exception(string.Empty);
                 }
@@ -746,14 +746,14 @@ namespace TinyPoker_Free
 
             // Index in this table equals the value returned by JdgPokerHand. The second argument
             // is the payout shown in the rate column and used for points.
-            this._hands[9].Init("ROYAL FLUSH", 2500, @"\res\hita", Properties.Resources.EffectA, Color.Red);
-            this._hands[8].Init("STRAIGHT FLUSH", 250, @"\res\hita", Properties.Resources.EffectA, Color.Red);
-            this._hands[7].Init("4 OF A KIND", 25, @"\res\hita", Properties.Resources.EffectA, Color.Red);
-            this._hands[6].Init("FULL HOUSE", 9, @"\res\hitb", Properties.Resources.EffectB, Color.Black);
-            this._hands[5].Init("FLUSH", 6, @"\res\hitb", Properties.Resources.EffectB, Color.Black);
-            this._hands[4].Init("STRAIGHT", 4, @"\res\hitb", Properties.Resources.EffectB, Color.Black);
-            this._hands[3].Init("3 OF A KIND", 3, @"\res\hitc", Properties.Resources.EffectC, Color.MediumBlue);
-            this._hands[2].Init("TWO PAIR", 2, @"\res\hitc", Properties.Resources.EffectC, Color.MediumBlue);
+            this._hands[9].Init("ROYAL FLUSH", 2500, ClsMain.C_SND_HIT_A, Properties.Resources.EffectA, Color.Red);
+            this._hands[8].Init("STRAIGHT FLUSH", 250, ClsMain.C_SND_HIT_A, Properties.Resources.EffectA, Color.Red);
+            this._hands[7].Init("4 OF A KIND", 25, ClsMain.C_SND_HIT_A, Properties.Resources.EffectA, Color.Red);
+            this._hands[6].Init("FULL HOUSE", 9, ClsMain.C_SND_HIT_B, Properties.Resources.EffectB, Color.Black);
+            this._hands[5].Init("FLUSH", 6, ClsMain.C_SND_HIT_B, Properties.Resources.EffectB, Color.Black);
+            this._hands[4].Init("STRAIGHT", 4, ClsMain.C_SND_HIT_B, Properties.Resources.EffectB, Color.Black);
+            this._hands[3].Init("3 OF A KIND", 3, ClsMain.C_SND_HIT_C, Properties.Resources.EffectC, Color.MediumBlue);
+            this._hands[2].Init("TWO PAIR", 2, ClsMain.C_SND_HIT_C, Properties.Resources.EffectC, Color.MediumBlue);
             this._hands[1].Init("ONE PAIR", 0, null, Properties.Resources.EffectN, Color.MediumBlue);
             this._hands[0].Init("GARBAGE", -1, null, Properties.Resources.EffectN, Color.MediumBlue);
 
@@ -859,7 +859,7 @@ namespace TinyPoker_Free
             // The sound plays only when a card becomes held, not when a hold is released.
             if (!this._pictureStates[iIdx].Visible)
             {
-                ClsMain.MciExec("play", @"\res\held"); //SE再生
+                ClsMain.MciExec(ClsMain.C_PLY, ClsMain.C_SND_HELD); //SE再生
             }
             this._pictureStates[iIdx].Visible = !this._pictureStates[iIdx].Visible;
         }
