@@ -600,13 +600,13 @@ namespace TinyPoker_Free
             // sit next to each other. This sorts the caller's array in place, so _cardValue no
             // longer follows card slot order after judging; the next InitCard rewrites all five.
             String[] sType = new String[5];
-            int[] iSutor = new int[5];
+            int[] iRank = new int[5];
             bool bRoyalF, bStrightF, bFlush;
             int iMaxNumber, iMaxNumber2, iPairNumber;
 
             for (int iLoop = 0; iLoop < cardValue.Length; iLoop++)
             {
-                iSutor[iLoop] = Int32.Parse(cardValue[iLoop].Substring(0, 2));
+                iRank[iLoop] = Int32.Parse(cardValue[iLoop].Substring(0, 2));
                 sType[iLoop] = cardValue[iLoop].Substring(2, 1);
             }
 
@@ -615,12 +615,12 @@ namespace TinyPoker_Free
             bFlush = false;
 
             //ロイヤルストレートフラッシュ
-            if (iSutor[0] == 1 && iSutor[1] == HAND_ALL && iSutor[2] == 11 && iSutor[3] == 12 && iSutor[4] == 13)
+            if (iRank[0] == 1 && iRank[1] == 10 && iRank[2] == 11 && iRank[3] == 12 && iRank[4] == 13)
             {
                 bRoyalF = true;
             }
             // ストレート
-            if (((iSutor[0] + 1) == iSutor[1] && (iSutor[0] + 2) == iSutor[2] && (iSutor[0] + 3) == iSutor[3] && (iSutor[0] + 4) == iSutor[4]))
+            if (((iRank[0] + 1) == iRank[1] && (iRank[0] + 2) == iRank[2] && (iRank[0] + 3) == iRank[3] && (iRank[0] + 4) == iRank[4]))
             {
                 bStrightF = true;
             }
@@ -638,9 +638,9 @@ namespace TinyPoker_Free
             // iPairNumber the count of distinct ranks. For example, 3,3,3,7,7 gives a longest run
             // of 3 and 2 distinct ranks (full house), 5,5,8,8,13 gives 3 distinct (two pair), and
             // 2,2,6,9,11 gives 4 distinct (one pair).
-            for (int iLoop = 1; iLoop < iSutor.Length; iLoop++)
+            for (int iLoop = 1; iLoop < iRank.Length; iLoop++)
             {
-                if ((iSutor[iLoop - 1] == iSutor[iLoop]))
+                if ((iRank[iLoop - 1] == iRank[iLoop]))
                 {
                     iMaxNumber++;
                     if (iMaxNumber2 < iMaxNumber) { iMaxNumber2 = iMaxNumber; }
