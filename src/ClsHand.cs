@@ -60,7 +60,7 @@ namespace TinyPoker_Free
 			if (iCntAll != 0)
 				{
 				// For example, 1 hit in 3 hands gives 33.333 after rounding to three places.
-				this._iPercent = (double)_iCount / (double)iCntAll * 100L;
+				this._iPercent = (double)_iCount / iCntAll * 100L;
 				this._iPercent = Math.Round(this._iPercent, 3,
 										MidpointRounding.AwayFromZero);
 				}
